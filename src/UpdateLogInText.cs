@@ -73,14 +73,17 @@ public class UpdateLogInText : MonoBehaviour
 
 	public void HideLogger ()
 	{
+		textBox.gameObject.SetActive (false);
 	}
 
 	public void ShowLogger ()
 	{
+		textBox.gameObject.SetActive (true);
 	}
 
 
 	public void LogSomehtig (string log)
 	{
+		Debug.Log (log);
 	}
 }

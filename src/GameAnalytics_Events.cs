@@ -1,0 +1,6 @@
+public enum GameAnalytics_Events
+{
+	LevelCompleted,
+	GameOver,
+	Rateus
+}

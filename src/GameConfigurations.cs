@@ -1,0 +1,4 @@
+public static class GameConfigurations
+{
+	public const int UnlockedLevelsAtStart = 1;
+}

@@ -1,0 +1,6 @@
+public enum GameOverState
+{
+	None,
+	Won,
+	Lost
+}
