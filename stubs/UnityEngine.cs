@@ -76,16 +76,16 @@ namespace UnityEngine
 	// Kept in memory; Save writes it to a file in the working folder, read back on the next start.
 	public static class PlayerPrefs
 	{
-		const string File = "PlayerPrefs.txt";
-		static Dictionary<string, string> prefs = System.IO.File.Exists(File)
-			? System.IO.File.ReadAllLines(File).Select(l => l.Split('\t')).ToDictionary(p => p[0], p => p[1])
+		const string path = "PlayerPrefs.txt";
+		static Dictionary<string, string> prefs = File.Exists(path)
+			? File.ReadAllLines(path).Select(l => l.Split('\t')).ToDictionary(p => p[0], p => p[1])
 			: new Dictionary<string, string>();
 
 		public static int GetInt(string key, int defaultValue) => prefs.TryGetValue(key, out var v) ? int.Parse(v) : defaultValue;
 		public static void SetInt(string key, int value) => prefs[key] = value + "";
 		public static string GetString(string key) => prefs.TryGetValue(key, out var v) ? v : "";
 		public static void SetString(string key, string value) => prefs[key] = value;
-		public static void Save() => System.IO.File.WriteAllLines(File, prefs.Select(p => p.Key + "\t" + p.Value));
+		public static void Save() => File.WriteAllLines(path, prefs.Select(p => p.Key + "\t" + p.Value));
 	}
 }
 
