@@ -66,7 +66,7 @@ public class UpdateLogInText : MonoBehaviour
 
 	public void ResumeLog ()
 	{
-		logging = !logging;
+		logging = true;
 	}
 
 

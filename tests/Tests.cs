@@ -96,8 +96,8 @@ public class Tests
 		log.LogSomehtig("kept");
 		Assert.Equal("Pause", label.text);
 		log.ResumeLog();
-		log.LogSomehtig("lost");
-		Assert.Equal("kept\n", log.textBox.text);
+		log.LogSomehtig("still");
+		Assert.Equal("kept\nstill\n", log.textBox.text);
 	}
 
 	[Fact]
