@@ -53,7 +53,7 @@ public class GameManager : MonoBehaviour
     
     private int _unlockedvehicleNumber = 1;
 
-    private int _unlockedLevels = 1;
+    private int _unlockedLevels = GameConfigurations.UnlockedLevelsAtStart;
 
     private GameOverState _gameOverState;
 
